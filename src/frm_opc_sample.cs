@@ -126,6 +126,7 @@ namespace OPC_Conector_Sample
                 // was added. Any other value is logged as text from GetErrorString.
                 OPC_DA.OPCItemList item_list = new OPC_DA.OPCItemList();
                 item_list.Add(new OPC_DA.OPCItem("T001.Tank_ID"));
+                item_list.Add(new OPC_DA.OPCItem("M1.SpiralMixer_SpeedVal"));
 
                 //Add ItemList to OPC server
                 MY_OPC_DA.Add_ItemRange(item_list);
