@@ -79,8 +79,13 @@ namespace OPC_Sample.Tests
             Assert.Equal(lines, Log(list).Length);
         }
 
+        /// <summary>
+        /// Disconnects each tab, so that no client of this test keeps asking the next test's server.
+        /// </summary>
         public void Dispose()
         {
+            foreach (string button in new[] { "bt_DA_disconect", "bt_AE_disconect", "button4" })
+                Click(button);
             Form.Dispose();
             if (Server != null)
                 Server.Stop("test over", 0);
