@@ -15,7 +15,7 @@ namespace OPC_AE_API
         {
             public static string[] GetLocalAeServers()
             {
-                return OpcProtocol.Call(OpcProtocol.HostUrl("localhost"), "servers\tAE").Select(line => line[0]).ToArray();
+                return OpcProtocol.Servers("localhost", "AE");
             }
         }
 

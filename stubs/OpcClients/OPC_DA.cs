@@ -72,7 +72,7 @@ namespace OPC_DA_API
 
         public static string[] GetDAServers(string host)
         {
-            return OpcProtocol.Call(OpcProtocol.HostUrl(host), "servers\tDA").Select(line => line[0]).ToArray();
+            return OpcProtocol.Servers(host, "DA");
         }
 
         public void Connect(string serverName)

@@ -41,7 +41,7 @@ namespace OPC_UA_API
 
         public static string[] GetUAServers(string host)
         {
-            return OpcProtocol.Call(OpcProtocol.HostUrl(host), "servers\tUA").Select(line => line[0]).ToArray();
+            return OpcProtocol.Servers(host, "UA");
         }
 
         /// <summary>

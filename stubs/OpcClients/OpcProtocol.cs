@@ -52,7 +52,17 @@ namespace OpcStubs
         }
 
         /// <summary>
-        /// Sends one request to the server at url and returns the fields of each answer line.
+        /// The names of the servers of that kind (DA, AE; for UA their endpoint URLs) on the host.
+        /// </summary>
+        public static string[] Servers(string host, string kind)
+        {
+            return Call(HostUrl(host), "servers\t" + kind).Select(line => line[0]).ToArray();
+        }
+
+        /// <summary>
+        /// Sends one request to the server at url and returns the fields of each answer line. Each
+        /// request has a connection of its own: under Mono a kept-alive one may mix the next answer
+        /// into this one.
         /// </summary>
         public static List<string[]> Call(string url, string operation, IEnumerable<string> lines = null,
                                           int timeout = 10000)
@@ -60,6 +70,7 @@ namespace OpcStubs
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.Proxy = null;
+            request.KeepAlive = false;
             request.Timeout = timeout;
             byte[] body = Encoding.UTF8.GetBytes(Join(new[] { operation }.Concat(lines ?? new string[0])));
             using (Stream stream = request.GetRequestStream())
