@@ -1,5 +1,5 @@
 using System.Linq;
-using System.Threading.Tasks;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,11 +48,12 @@ namespace OPC_Sample.Tests
         {
             Open(Items);
             Connect();
-            Task stop = Task.Run(() => Server.Stop("stopped by the test", 3000));
+            Thread stop = new Thread(() => Server.Stop("stopped by the test", 3000));
+            stop.Start();
             Assert.True(WaitFor(() => Log(List).Length == 3));
             Assert.EndsWith(" OPC Server ShutDownRequest ", Log(List)[1]);
             Assert.EndsWith(" OPC Server Disconnect ", Log(List)[2]);
-            stop.Wait();
+            stop.Join();
             Server = null;
         }
     }

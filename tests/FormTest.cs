@@ -26,9 +26,28 @@ namespace OPC_Sample.Tests
             File.WriteAllText(itemsFile, items);
             Server = new OpcServer.OpcServer(itemsFile, names.Length > 0 ? names : new[] { "Test.Server" });
             Server.Start();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form = new frm_opc_sample();
             Form.Show();
+            SynchronizationContext.SetSynchronizationContext(new WindowContext(Form));
+        }
+
+        /// <summary>
+        /// Posts to the test's window, as Windows Forms' own context does on a program's one UI
+        /// thread; Mono's posts to the thread that first made one, and tests run on several.
+        /// </summary>
+        class WindowContext : SynchronizationContext
+        {
+            readonly Control window;
+
+            public WindowContext(Control window)
+            {
+                this.window = window;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                window.BeginInvoke(callback, state);
+            }
         }
 
         protected T Find<T>(string name) where T : Control
