@@ -60,11 +60,15 @@ namespace OPC_Conector_Sample
             {
                 MY_OPC_DA.Licence = "Licence";
                 // Connect runs before the handlers are attached, so a failed connect leaves no
-                // subscriptions behind. Each successful click adds another copy of both handlers.
+                // subscriptions behind.
                 MY_OPC_DA.Connect(com_DA_server_list.Text);
 
-                // Attaching the same handler again on each connect means each event then reaches
-                // the handler once per attach.
+                // Any handlers of an earlier connect are detached first, so that each event
+                // reaches a handler once.
+                MY_OPC_DA.ShutdownRequested -= new
+                                        OPC_DA.Event_ShutdownRequest(EV_Shutdown_ShutdownRequested);
+                MY_OPC_DA.DataChanged -= new
+                                       OPC_DA.Event_DataChange(EV_DataCallback_DataChanged);
                 MY_OPC_DA.ShutdownRequested += new
                                         OPC_DA.Event_ShutdownRequest(EV_Shutdown_ShutdownRequested);
                 MY_OPC_DA.DataChanged += new
@@ -357,6 +361,7 @@ namespace OPC_Conector_Sample
                 // the handler is not attached and no log line is added.
                 OPC_AE.ServerShutdownEventHandler ServerShutdown = null;
                 ServerShutdown = new OPC_AE.ServerShutdownEventHandler(EV_ShutDownRequest);
+                MY_OPC_AE.ServerShutdown -= ServerShutdown;
                 MY_OPC_AE.ServerShutdown += ServerShutdown;
 
             }
@@ -400,8 +405,7 @@ namespace OPC_Conector_Sample
         }
         /// <summary>
         /// Handler for alarm and event notifications. Off the UI thread the three arguments are
-        /// re-posted unchanged through BeginInvoke. Only notifications[0] is logged, so an array of
-        /// three notifications gives one line.
+        /// re-posted unchanged through BeginInvoke. Each notification is logged on a line of its own.
         /// </summary>
         private void EV_AE_Changed(
             OPC_AE.EventNotification[] notifications,
@@ -414,9 +418,12 @@ namespace OPC_Conector_Sample
                 this.BeginInvoke(d, new object[] { notifications, refresh, lastRefresh });
                 return;
             }
-            li_AE_result.Items.Add(Convert.ToString(notifications[0].Time) + " - " +
-                                   notifications[0].Message + " - " +
-                                   notifications[0].Severity);
+            for (int i = 0; i < notifications.Length; i++)
+            {
+                li_AE_result.Items.Add(Convert.ToString(notifications[i].Time) + " - " +
+                                       notifications[i].Message + " - " +
+                                       notifications[i].Severity);
+            }
 
 
 
@@ -433,14 +440,12 @@ namespace OPC_Conector_Sample
             state.BufferTime = 100;
             OPC_AE.SubscriptionFilters filters = new OPC_AE.SubscriptionFilters();
 
-            // Active is false when the subscription is created and set to true only afterward. The
-            // library receives the state before it goes active.
-            state.Active = false;
+            // The library takes the state when the subscription is created, so Active is set
+            // before.
+            state.Active = true;
             subscription = MY_OPC_AE.CreateSubscription(
                state,                          // state
                0);                             // hClientSubscription   
-            // This sets the local state object after CreateSubscription has already taken it.
-            state.Active = true;
 
 
             // The handler is attached after the subscription exists, because CreateSubscription is
@@ -538,8 +543,9 @@ namespace OPC_Conector_Sample
             // Subscribes under the name "Sub1" with a value of 500. The off button unsubscribes by
             // that same name, so the two strings must stay equal.
             MY_OPC_XML_DA.IsSubscribed(WItems, 500, "Sub1", true);
-            // The handler is attached after IsSubscribed. Each click adds another handler, so a
-            // single callback then appears once per click.
+            // The handler is attached after IsSubscribed. One attached by an earlier click is
+            // detached first, so a single callback appears once.
+            MY_OPC_XML_DA.EV_DataCallback -= new OPC_XML_DA.DataCallBack(EV_DataCallback_DataChanged);
             MY_OPC_XML_DA.EV_DataCallback += new OPC_XML_DA.DataCallBack(EV_DataCallback_DataChanged);
 
         }
@@ -632,8 +638,9 @@ namespace OPC_Conector_Sample
             // chosen in the combo box.
             MY_OPC_UA.Connect(com_UA_server_list.Text,
                               "http://vendor-namespace.example/UA/DA/");
-            // Each connect click adds one more callback subscription, and nothing in this form
-            // ever removes them.
+            // A callback attached by an earlier connect click is detached first, so that each
+            // item change is logged once.
+            MY_OPC_UA.EV_DataCallback -= new DataCallBack(MY_OPC_UA_EV_DataCallback);
             MY_OPC_UA.EV_DataCallback += new DataCallBack(MY_OPC_UA_EV_DataCallback);
         }
 

@@ -7,7 +7,7 @@ namespace OPC_Sample.Tests
 {
     public class AeTests : FormTest
     {
-        const string Items = "M1.SpiralMixer_SpeedVal = 5\n";
+        const string Items = "M1.SpiralMixer_SpeedVal = 5\n_System/Heartbeat = 7\n";
         const string List = "li_AE_result";
 
         void Connect()
@@ -38,9 +38,12 @@ namespace OPC_Sample.Tests
             Click("bt_DA_Connect");
             Click("bt_DA_ADD_Group");
             Click("bt_DA_ADD_Item");
+            Click("bt_XML_Connect");
             Click("bt_DA_Write");
-            Assert.True(WaitFor(() => Log(List).Length == 3));
-            Assert.Matches("M1.SpiralMixer_SpeedVal.*20 - \\d+$", Last(List));
+            Click("bt_XML_Write");
+            Assert.True(WaitFor(() => Log(List).Length == 4));
+            Assert.Matches("M1.SpiralMixer_SpeedVal.*20 - \\d+$", Log(List)[2]);
+            Assert.Matches("_System/Heartbeat.*0 - \\d+$", Log(List)[3]);
         }
 
         [Fact]

@@ -42,8 +42,9 @@ namespace OPC_AE_API
         public event ServerShutdownEventHandler ServerShutdown;
 
         /// <summary>
-        /// Keeps the state it was given: every BufferTime ms, while state.Active is true, it asks
-        /// the server for the events after the last one it saw and raises EventChanged with them.
+        /// Takes the state it is given when it is created: every BufferTime ms, when state.Active
+        /// was true, it asks the server for the events after the last one it saw and raises
+        /// EventChanged with them.
         /// </summary>
         public class Subscription
         {
@@ -55,9 +56,10 @@ namespace OPC_AE_API
             internal Subscription(string url, SubscriptionState state)
             {
                 after = int.Parse(OpcProtocol.Call(url, "events\t" + int.MaxValue)[0][0]);
+                bool active = state.Active;
                 Timer = OpcProtocol.Every(state.BufferTime, delegate
                 {
-                    if (!state.Active)
+                    if (!active)
                         return;
                     List<string[]> lines = OpcProtocol.Call(url, "events\t" + after);
                     after = int.Parse(lines[0][0]);
