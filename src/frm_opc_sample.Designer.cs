@@ -362,7 +362,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_IsSubscribed_off.TabIndex = 23;
             this.bt_XML_IsSubscribed_off.Text = "Subscribed off";
             this.bt_XML_IsSubscribed_off.UseVisualStyleBackColor = true;
-            this.bt_XML_IsSubscribed_off.Click += new System.EventHandler(this.bt_UA_IsSubscribed_off_Click);
+            this.bt_XML_IsSubscribed_off.Click += new System.EventHandler(this.bt_XML_IsSubscribed_off_Click);
             // 
             // bt_XML_IsSubscribed_on
             // 
@@ -372,7 +372,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_IsSubscribed_on.TabIndex = 22;
             this.bt_XML_IsSubscribed_on.Text = "Subscribed on";
             this.bt_XML_IsSubscribed_on.UseVisualStyleBackColor = true;
-            this.bt_XML_IsSubscribed_on.Click += new System.EventHandler(this.bt_UA_IsSubscribed_on_Click);
+            this.bt_XML_IsSubscribed_on.Click += new System.EventHandler(this.bt_XML_IsSubscribed_on_Click);
             // 
             // bt_XML_Write
             // 
@@ -382,7 +382,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_Write.TabIndex = 21;
             this.bt_XML_Write.Text = "Write Items";
             this.bt_XML_Write.UseVisualStyleBackColor = true;
-            this.bt_XML_Write.Click += new System.EventHandler(this.bt_UA_Write_Click);
+            this.bt_XML_Write.Click += new System.EventHandler(this.bt_XML_Write_Click);
             // 
             // bt_XML_Read
             // 
@@ -392,7 +392,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_Read.TabIndex = 20;
             this.bt_XML_Read.Text = "Read Items";
             this.bt_XML_Read.UseVisualStyleBackColor = true;
-            this.bt_XML_Read.Click += new System.EventHandler(this.bt_UA_Read_Click);
+            this.bt_XML_Read.Click += new System.EventHandler(this.bt_XML_Read_Click);
             // 
             // bt_XML_Items_Brows
             // 
@@ -402,7 +402,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_Items_Brows.TabIndex = 19;
             this.bt_XML_Items_Brows.Text = "Items Brows";
             this.bt_XML_Items_Brows.UseVisualStyleBackColor = true;
-            this.bt_XML_Items_Brows.Click += new System.EventHandler(this.bt_UA_Items_Brows_Click);
+            this.bt_XML_Items_Brows.Click += new System.EventHandler(this.bt_XML_Items_Brows_Click);
             // 
             // com_XML_server_list
             // 
@@ -433,7 +433,7 @@ namespace OPC_Conector_Sample
             this.bt_XML_Connect.TabIndex = 16;
             this.bt_XML_Connect.Text = "Connect";
             this.bt_XML_Connect.UseVisualStyleBackColor = true;
-            this.bt_XML_Connect.Click += new System.EventHandler(this.bt_UA_Connect_Click);
+            this.bt_XML_Connect.Click += new System.EventHandler(this.bt_XML_Connect_Click);
             // 
             // tabPage4
             // 
@@ -472,7 +472,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_Connect.TabIndex = 35;
             this.bt_UA_Connect.Text = "Connect";
             this.bt_UA_Connect.UseVisualStyleBackColor = true;
-            this.bt_UA_Connect.Click += new System.EventHandler(this.bt_UA_Connect_Click_1);
+            this.bt_UA_Connect.Click += new System.EventHandler(this.bt_UA_Connect_Click);
             // 
             // button4
             // 
@@ -492,7 +492,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_IsSubscribed_off.TabIndex = 32;
             this.bt_UA_IsSubscribed_off.Text = "Subscribed off";
             this.bt_UA_IsSubscribed_off.UseVisualStyleBackColor = true;
-            this.bt_UA_IsSubscribed_off.Click += new System.EventHandler(this.bt_UA_IsSubscribed_off_Click_1);
+            this.bt_UA_IsSubscribed_off.Click += new System.EventHandler(this.bt_UA_IsSubscribed_off_Click);
             // 
             // bt_UA_IsSubscribed_on
             // 
@@ -502,7 +502,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_IsSubscribed_on.TabIndex = 31;
             this.bt_UA_IsSubscribed_on.Text = "Subscribed on";
             this.bt_UA_IsSubscribed_on.UseVisualStyleBackColor = true;
-            this.bt_UA_IsSubscribed_on.Click += new System.EventHandler(this.bt_UA_IsSubscribed_on_Click_1);
+            this.bt_UA_IsSubscribed_on.Click += new System.EventHandler(this.bt_UA_IsSubscribed_on_Click);
             // 
             // bt_UA_Write
             // 
@@ -512,7 +512,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_Write.TabIndex = 30;
             this.bt_UA_Write.Text = "Write Items";
             this.bt_UA_Write.UseVisualStyleBackColor = true;
-            this.bt_UA_Write.Click += new System.EventHandler(this.bt_UA_Write_Click_1);
+            this.bt_UA_Write.Click += new System.EventHandler(this.bt_UA_Write_Click);
             // 
             // bt_UA_Read
             // 
@@ -522,7 +522,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_Read.TabIndex = 29;
             this.bt_UA_Read.Text = "Read Items";
             this.bt_UA_Read.UseVisualStyleBackColor = true;
-            this.bt_UA_Read.Click += new System.EventHandler(this.bt_UA_Read_Click_1);
+            this.bt_UA_Read.Click += new System.EventHandler(this.bt_UA_Read_Click);
             // 
             // bt_UA_Items_Brows
             // 
@@ -532,7 +532,7 @@ namespace OPC_Conector_Sample
             this.bt_UA_Items_Brows.TabIndex = 28;
             this.bt_UA_Items_Brows.Text = "Items Brows";
             this.bt_UA_Items_Brows.UseVisualStyleBackColor = true;
-            this.bt_UA_Items_Brows.Click += new System.EventHandler(this.bt_UA_Items_Brows_Click_1);
+            this.bt_UA_Items_Brows.Click += new System.EventHandler(this.bt_UA_Items_Brows_Click);
             // 
             // com_UA_server_list
             // 

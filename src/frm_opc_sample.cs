@@ -458,7 +458,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void bt_UA_Connect_Click(object sender, EventArgs e)
+        private void bt_XML_Connect_Click(object sender, EventArgs e)
         {
             // Connects with a value of 10000 passed alongside the URL. Neither this handler nor
             // the XML read or browse handlers catch exceptions.
@@ -469,7 +469,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void bt_UA_Items_Brows_Click(object sender, EventArgs e)
+        private void bt_XML_Items_Brows_Click(object sender, EventArgs e)
         {
             int i;
 
@@ -484,7 +484,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_Read_Click(object sender, EventArgs e)
+        private void bt_XML_Read_Click(object sender, EventArgs e)
         {
             int i;
             List<OPC_XML_DA.OPCItemDef> RItems = new List<OPC_XML_DA.OPCItemDef>();
@@ -508,7 +508,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void bt_UA_Write_Click(object sender, EventArgs e)
+        private void bt_XML_Write_Click(object sender, EventArgs e)
         {
             try
             {
@@ -530,7 +530,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_IsSubscribed_on_Click(object sender, EventArgs e)
+        private void bt_XML_IsSubscribed_on_Click(object sender, EventArgs e)
         {
             List<OPC_XML_DA.OPCItemDef> WItems = new List<OPC_XML_DA.OPCItemDef>();
             OPC_XML_DA.OPCItemDef[] ITEM = new OPC_XML_DA.OPCItemDef[1];
@@ -575,7 +575,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void bt_UA_IsSubscribed_off_Click(object sender, EventArgs e)
+        private void bt_XML_IsSubscribed_off_Click(object sender, EventArgs e)
         {
 
             MY_OPC_XML_DA.IsSubscribed("Sub1", false);
@@ -632,7 +632,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_Connect_Click_1(object sender, EventArgs e)
+        private void bt_UA_Connect_Click(object sender, EventArgs e)
         {
             // The second argument is a namespace URI passed to Connect together with the server
             // chosen in the combo box.
@@ -644,7 +644,7 @@ namespace OPC_Conector_Sample
             MY_OPC_UA.EV_DataCallback += new DataCallBack(MY_OPC_UA_EV_DataCallback);
         }
 
-        private void bt_UA_Items_Brows_Click_1(object sender, EventArgs e)
+        private void bt_UA_Items_Brows_Click(object sender, EventArgs e)
         {
             List<string> BrowseList = new List<string>();
 
@@ -662,7 +662,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_Read_Click_1(object sender, EventArgs e)
+        private void bt_UA_Read_Click(object sender, EventArgs e)
         {
             try
             {
@@ -709,7 +709,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_Write_Click_1(object sender, EventArgs e)
+        private void bt_UA_Write_Click(object sender, EventArgs e)
         {
             try
             {
@@ -731,7 +731,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void bt_UA_IsSubscribed_on_Click_1(object sender, EventArgs e)
+        private void bt_UA_IsSubscribed_on_Click(object sender, EventArgs e)
         {
             try
             {
@@ -779,7 +779,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void bt_UA_IsSubscribed_off_Click_1(object sender, EventArgs e)
+        private void bt_UA_IsSubscribed_off_Click(object sender, EventArgs e)
         {
             try
             {
