@@ -31,7 +31,7 @@ namespace OPC_Conector_Sample
             this.com_DA_server_list = new System.Windows.Forms.ComboBox();
             this.bt_DA_Connect = new System.Windows.Forms.Button();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bt_AE_IsSubscribed_off = new System.Windows.Forms.Button();
             this.bt_AE_IsSubscribed = new System.Windows.Forms.Button();
             this.bt_AE_disconect = new System.Windows.Forms.Button();
             this.li_AE_result = new System.Windows.Forms.ListBox();
@@ -39,8 +39,8 @@ namespace OPC_Conector_Sample
             this.com_AE_server_list = new System.Windows.Forms.ComboBox();
             this.bt_AE_Connect = new System.Windows.Forms.Button();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.bt_XML_GetProperties = new System.Windows.Forms.Button();
+            this.bt_XML_Children_Brows = new System.Windows.Forms.Button();
             this.bt_XML_IsSubscribed_off = new System.Windows.Forms.Button();
             this.bt_XML_IsSubscribed_on = new System.Windows.Forms.Button();
             this.bt_XML_Write = new System.Windows.Forms.Button();
@@ -52,7 +52,7 @@ namespace OPC_Conector_Sample
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.bt_UA_Brows = new System.Windows.Forms.Button();
             this.bt_UA_Connect = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.bt_UA_disconect = new System.Windows.Forms.Button();
             this.bt_UA_IsSubscribed_off = new System.Windows.Forms.Button();
             this.bt_UA_IsSubscribed_on = new System.Windows.Forms.Button();
             this.bt_UA_Write = new System.Windows.Forms.Button();
@@ -234,7 +234,7 @@ namespace OPC_Conector_Sample
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.button1);
+            this.tabPage2.Controls.Add(this.bt_AE_IsSubscribed_off);
             this.tabPage2.Controls.Add(this.bt_AE_IsSubscribed);
             this.tabPage2.Controls.Add(this.bt_AE_disconect);
             this.tabPage2.Controls.Add(this.li_AE_result);
@@ -249,14 +249,14 @@ namespace OPC_Conector_Sample
             this.tabPage2.Text = "OPC AE";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // bt_AE_IsSubscribed_off
             // 
-            this.button1.Location = new System.Drawing.Point(102, 159);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(83, 64);
-            this.button1.TabIndex = 18;
-            this.button1.Text = "IsSubscribed OFF";
-            this.button1.UseVisualStyleBackColor = true;
+            this.bt_AE_IsSubscribed_off.Location = new System.Drawing.Point(102, 159);
+            this.bt_AE_IsSubscribed_off.Name = "bt_AE_IsSubscribed_off";
+            this.bt_AE_IsSubscribed_off.Size = new System.Drawing.Size(83, 64);
+            this.bt_AE_IsSubscribed_off.TabIndex = 18;
+            this.bt_AE_IsSubscribed_off.Text = "IsSubscribed OFF";
+            this.bt_AE_IsSubscribed_off.UseVisualStyleBackColor = true;
             // 
             // bt_AE_IsSubscribed
             // 
@@ -316,8 +316,8 @@ namespace OPC_Conector_Sample
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.button3);
-            this.tabPage3.Controls.Add(this.button2);
+            this.tabPage3.Controls.Add(this.bt_XML_GetProperties);
+            this.tabPage3.Controls.Add(this.bt_XML_Children_Brows);
             this.tabPage3.Controls.Add(this.bt_XML_IsSubscribed_off);
             this.tabPage3.Controls.Add(this.bt_XML_IsSubscribed_on);
             this.tabPage3.Controls.Add(this.bt_XML_Write);
@@ -334,25 +334,25 @@ namespace OPC_Conector_Sample
             this.tabPage3.UseVisualStyleBackColor = true;
             this.tabPage3.Click += new System.EventHandler(this.tabPage3_Click);
             // 
-            // button3
+            // bt_XML_GetProperties
             // 
-            this.button3.Location = new System.Drawing.Point(5, 436);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(180, 59);
-            this.button3.TabIndex = 25;
-            this.button3.Text = "Getpropertys";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.bt_XML_GetProperties.Location = new System.Drawing.Point(5, 436);
+            this.bt_XML_GetProperties.Name = "bt_XML_GetProperties";
+            this.bt_XML_GetProperties.Size = new System.Drawing.Size(180, 59);
+            this.bt_XML_GetProperties.TabIndex = 25;
+            this.bt_XML_GetProperties.Text = "Getpropertys";
+            this.bt_XML_GetProperties.UseVisualStyleBackColor = true;
+            this.bt_XML_GetProperties.Click += new System.EventHandler(this.bt_XML_GetProperties_Click);
             // 
-            // button2
+            // bt_XML_Children_Brows
             // 
-            this.button2.Location = new System.Drawing.Point(6, 371);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(180, 59);
-            this.button2.TabIndex = 24;
-            this.button2.Text = "Items Brows";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.bt_XML_Children_Brows.Location = new System.Drawing.Point(6, 371);
+            this.bt_XML_Children_Brows.Name = "bt_XML_Children_Brows";
+            this.bt_XML_Children_Brows.Size = new System.Drawing.Size(180, 59);
+            this.bt_XML_Children_Brows.TabIndex = 24;
+            this.bt_XML_Children_Brows.Text = "Items Brows";
+            this.bt_XML_Children_Brows.UseVisualStyleBackColor = true;
+            this.bt_XML_Children_Brows.Click += new System.EventHandler(this.bt_XML_Children_Brows_Click);
             // 
             // bt_XML_IsSubscribed_off
             // 
@@ -439,7 +439,7 @@ namespace OPC_Conector_Sample
             // 
             this.tabPage4.Controls.Add(this.bt_UA_Brows);
             this.tabPage4.Controls.Add(this.bt_UA_Connect);
-            this.tabPage4.Controls.Add(this.button4);
+            this.tabPage4.Controls.Add(this.bt_UA_disconect);
             this.tabPage4.Controls.Add(this.bt_UA_IsSubscribed_off);
             this.tabPage4.Controls.Add(this.bt_UA_IsSubscribed_on);
             this.tabPage4.Controls.Add(this.bt_UA_Write);
@@ -474,15 +474,15 @@ namespace OPC_Conector_Sample
             this.bt_UA_Connect.UseVisualStyleBackColor = true;
             this.bt_UA_Connect.Click += new System.EventHandler(this.bt_UA_Connect_Click);
             // 
-            // button4
+            // bt_UA_disconect
             // 
-            this.button4.Location = new System.Drawing.Point(8, 387);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(180, 59);
-            this.button4.TabIndex = 34;
-            this.button4.Text = "Disconnect";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.bt_UA_disconect.Location = new System.Drawing.Point(8, 387);
+            this.bt_UA_disconect.Name = "bt_UA_disconect";
+            this.bt_UA_disconect.Size = new System.Drawing.Size(180, 59);
+            this.bt_UA_disconect.TabIndex = 34;
+            this.bt_UA_disconect.Text = "Disconnect";
+            this.bt_UA_disconect.UseVisualStyleBackColor = true;
+            this.bt_UA_disconect.Click += new System.EventHandler(this.bt_UA_disconect_Click);
             // 
             // bt_UA_IsSubscribed_off
             // 
@@ -588,7 +588,7 @@ namespace OPC_Conector_Sample
         private System.Windows.Forms.ComboBox com_AE_server_list;
         private System.Windows.Forms.Button bt_AE_Connect;
         private System.Windows.Forms.Button bt_AE_disconect;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button bt_AE_IsSubscribed_off;
         private System.Windows.Forms.Button bt_AE_IsSubscribed;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.ComboBox com_XML_server_list;
@@ -599,13 +599,13 @@ namespace OPC_Conector_Sample
         private System.Windows.Forms.Button bt_XML_Read;
         private System.Windows.Forms.Button bt_XML_IsSubscribed_on;
         private System.Windows.Forms.Button bt_XML_IsSubscribed_off;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button bt_XML_Children_Brows;
+        private System.Windows.Forms.Button bt_XML_GetProperties;
         private System.Windows.Forms.Button bt_DA_REMOVE_Group;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.Button bt_UA_Brows;
         private System.Windows.Forms.Button bt_UA_Connect;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button bt_UA_disconect;
         private System.Windows.Forms.Button bt_UA_IsSubscribed_off;
         private System.Windows.Forms.Button bt_UA_IsSubscribed_on;
         private System.Windows.Forms.Button bt_UA_Write;

@@ -474,8 +474,8 @@ namespace OPC_Conector_Sample
             int i;
 
             List<string> BrowseList = new List<string>();
-            // The last argument is true here and false in button2_Click. That is the only
-            // difference between the two browse buttons on the XML tab.
+            // The last argument is true here and false in bt_XML_Children_Brows_Click. That is the
+            // only difference between the two browse buttons on the XML tab.
             MY_OPC_XML_DA.BrowseOPCItemIDs("_System",
                                             ref BrowseList, true);
             for (i = 0; i < BrowseList.Count; i++)
@@ -586,7 +586,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void bt_XML_Children_Brows_Click(object sender, EventArgs e)
         {
             int i;
 
@@ -600,7 +600,7 @@ namespace OPC_Conector_Sample
 
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void bt_XML_GetProperties_Click(object sender, EventArgs e)
         {
             MY_OPC_XML_DA.GetProperties();
         }
@@ -801,7 +801,7 @@ namespace OPC_Conector_Sample
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void bt_UA_disconect_Click(object sender, EventArgs e)
         {
             MY_OPC_UA.Disconnect();
         }

@@ -103,7 +103,7 @@ namespace OPC_Sample.Tests
         /// </summary>
         public void Dispose()
         {
-            foreach (string button in new[] { "bt_DA_disconect", "bt_AE_disconect", "button4" })
+            foreach (string button in new[] { "bt_DA_disconect", "bt_AE_disconect", "bt_UA_disconect" })
                 Click(button);
             Form.Dispose();
             if (Server != null)

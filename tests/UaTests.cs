@@ -28,7 +28,7 @@ namespace OPC_Sample.Tests
             Connect(Items);
             Click("bt_UA_IsSubscribed_on");
             Assert.True(WaitFor(() => Log(List).Length >= 2));
-            Click("button4");
+            Click("bt_UA_disconect");
             AssertStopped(List);
         }
 

@@ -31,7 +31,7 @@ namespace OPC_Sample.Tests
         {
             Connect();
             Click("bt_XML_Items_Brows");
-            Click("button2");
+            Click("bt_XML_Children_Brows");
             Assert.Equal(new[] { "_System/Heartbeat", "_System/Clock/Seconds", "_System/Heartbeat", "_System/Clock" },
                          Log(List).Skip(1));
         }
@@ -67,7 +67,7 @@ namespace OPC_Sample.Tests
         public void GetpropertysReturnsWithoutShowingAnything()
         {
             Connect();
-            Click("button3");
+            Click("bt_XML_GetProperties");
             Assert.Single(Log(List));
         }
     }
