@@ -134,9 +134,6 @@ namespace OPC_Conector_Sample
 
                 //Add ItemList to OPC server
                 MY_OPC_DA.Add_ItemRange(item_list);
-                // This second list is built and then never read.
-                OPC_DA.OPCItemList i_item_list = new OPC_DA.OPCItemList();
-                i_item_list.Add(new OPC_DA.OPCItem("T001.Tank_ID"));
 
 
                 DateTime now = System.DateTime.Now;
@@ -257,7 +254,6 @@ namespace OPC_Conector_Sample
 
                 for (int i = 0; i < i_item_list.Count; i++)
                 {
-                    DateTime Dtime = DateTime.FromFileTime(i_item_list[i].Timestamp);
                     if (i_item_list[i].Error == 0)
                     {
                         DateTime now = System.DateTime.Now;
@@ -359,8 +355,8 @@ namespace OPC_Conector_Sample
                 li_AE_result.Items.Add(now + " Connect to " + com_AE_server_list.Text);
                 // The shutdown handler is attached only after Connect succeeds. If Connect throws,
                 // the handler is not attached and no log line is added.
-                OPC_AE.ServerShutdownEventHandler ServerShutdown = null;
-                ServerShutdown = new OPC_AE.ServerShutdownEventHandler(EV_ShutDownRequest);
+                OPC_AE.ServerShutdownEventHandler ServerShutdown =
+                    new OPC_AE.ServerShutdownEventHandler(EV_ShutDownRequest);
                 MY_OPC_AE.ServerShutdown -= ServerShutdown;
                 MY_OPC_AE.ServerShutdown += ServerShutdown;
 
@@ -434,23 +430,20 @@ namespace OPC_Conector_Sample
 
             // Set up a Event Notification for alarms
             OPC_AE.SubscriptionState state = new OPC_AE.SubscriptionState();
-            OPC_AE.Subscription subscription = null;
-            OPC_AE.EventChangedEventHandler handler = null;
 
             state.BufferTime = 100;
-            OPC_AE.SubscriptionFilters filters = new OPC_AE.SubscriptionFilters();
 
             // The library takes the state when the subscription is created, so Active is set
             // before.
             state.Active = true;
-            subscription = MY_OPC_AE.CreateSubscription(
+            OPC_AE.Subscription subscription = MY_OPC_AE.CreateSubscription(
                state,                          // state
                0);                             // hClientSubscription   
 
 
             // The handler is attached after the subscription exists, because CreateSubscription is
             // what returns the object that raises EventChanged.
-            handler = new OPC_AE.EventChangedEventHandler(EV_AE_Changed);
+            OPC_AE.EventChangedEventHandler handler = new OPC_AE.EventChangedEventHandler(EV_AE_Changed);
             subscription.EventChanged += handler;
 
             DateTime now = System.DateTime.Now;
@@ -488,12 +481,10 @@ namespace OPC_Conector_Sample
         {
             int i;
             List<OPC_XML_DA.OPCItemDef> RItems = new List<OPC_XML_DA.OPCItemDef>();
-            OPC_XML_DA.OPCItemDef[] ITEM = new OPC_XML_DA.OPCItemDef[1];
+            OPC_XML_DA.OPCItemDef ITEM = new OPC_XML_DA.OPCItemDef();
+            ITEM.ItemName = "_System/Heartbeat";
 
-            ITEM[0] = new OPC_XML_DA.OPCItemDef();
-            ITEM[0].ItemName = "_System/Heartbeat";
-
-            RItems.Add(ITEM[0]);
+            RItems.Add(ITEM);
 
             // Read fills the Ret_ fields of each definition in RItems. The list itself is not
             // replaced, so the loop reads the results from the same objects.
@@ -513,15 +504,13 @@ namespace OPC_Conector_Sample
             try
             {
                 List<OPC_XML_DA.OPCItemDef> WItems = new List<OPC_XML_DA.OPCItemDef>();
-                OPC_XML_DA.OPCItemDef[] ITEM = new OPC_XML_DA.OPCItemDef[1];
-
-                ITEM[0] = new OPC_XML_DA.OPCItemDef();
-                ITEM[0].ItemName = "_System/Heartbeat";
+                OPC_XML_DA.OPCItemDef ITEM = new OPC_XML_DA.OPCItemDef();
+                ITEM.ItemName = "_System/Heartbeat";
                 // The value to write goes in Ret_DataValue, the same field that Read fills. Here
                 // it is 0 for "_System/Heartbeat".
-                ITEM[0].Ret_DataValue = 0;
+                ITEM.Ret_DataValue = 0;
 
-                WItems.Add(ITEM[0]);
+                WItems.Add(ITEM);
                 MY_OPC_XML_DA.Write(WItems);
             }
             catch (Exception EX)
@@ -533,13 +522,11 @@ namespace OPC_Conector_Sample
         private void bt_XML_IsSubscribed_on_Click(object sender, EventArgs e)
         {
             List<OPC_XML_DA.OPCItemDef> WItems = new List<OPC_XML_DA.OPCItemDef>();
-            OPC_XML_DA.OPCItemDef[] ITEM = new OPC_XML_DA.OPCItemDef[1];
-
-            ITEM[0] = new OPC_XML_DA.OPCItemDef();
-            ITEM[0].ItemName = "_System/Heartbeat";
+            OPC_XML_DA.OPCItemDef ITEM = new OPC_XML_DA.OPCItemDef();
+            ITEM.ItemName = "_System/Heartbeat";
 
 
-            WItems.Add(ITEM[0]);
+            WItems.Add(ITEM);
             // Subscribes under the name "Sub1" with a value of 500. The off button unsubscribes by
             // that same name, so the two strings must stay equal.
             MY_OPC_XML_DA.IsSubscribed(WItems, 500, "Sub1", true);
@@ -666,8 +653,7 @@ namespace OPC_Conector_Sample
         {
             try
             {
-                // i is a short that is cast to int for indexing, so only the first 32767 entries
-                // can be reached.
+                // i is a short, so only the first 32767 entries can be reached.
                 short i;
                 OPC_UA.OPCItemList i_item_list = new OPC_UA.OPCItemList();
 
@@ -686,18 +672,18 @@ namespace OPC_Conector_Sample
                 {
 
                     // A nonzero Error logs the item's Quality instead of an error string.
-                    if (i_item_list[(int)i].Error == 0)
+                    if (i_item_list[i].Error == 0)
                     {
-                        li_ua_result.Items.Add(Convert.ToString(i_item_list[(int)i].Timestamp)
-                                             + " - " + i_item_list[(int)i].Quality
-                                             + " - " + (i_item_list[(int)i].DataValue).ToString());
+                        li_ua_result.Items.Add(Convert.ToString(i_item_list[i].Timestamp)
+                                             + " - " + i_item_list[i].Quality
+                                             + " - " + (i_item_list[i].DataValue).ToString());
                     }
                     else
                     {
                         DateTime now = System.DateTime.Now;
                         li_ua_result.Items.Add(Convert.ToString(now) + " Error Read Item " +
-                               i_item_list[(int)i].ItemID
-                               + " - " + i_item_list[(int)i].Quality);
+                               i_item_list[i].ItemID
+                               + " - " + i_item_list[i].Quality);
                     }
 
                 }
@@ -783,11 +769,8 @@ namespace OPC_Conector_Sample
         {
             try
             {
-                // An empty item list is passed with false to switch the subscription off. The item
-                // created next is never added to the list.
+                // An empty item list is passed with false to switch the subscription off.
                 OPC_UA.OPCItemList subItems = new OPC_UA.OPCItemList();
-
-                OPC_UA.OPCItem item = new OPC_UA.OPCItem();
 
 
                 MY_OPC_UA.IsSubscribed(subItems, false);

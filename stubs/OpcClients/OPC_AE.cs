@@ -25,10 +25,6 @@ namespace OPC_AE_API
             public int BufferTime;
         }
 
-        public class SubscriptionFilters
-        {
-        }
-
         public class EventNotification
         {
             public DateTime Time;
