@@ -745,21 +745,21 @@ namespace OPC_Conector_Sample
         /// Called once per changed UA item, not with a batch. Off the UI thread it re-posts itself
         /// through BeginInvoke so that only the UI thread updates li_ua_result.
         /// </summary>
-        void MY_OPC_UA_EV_DataCallback(OPC_UA.OPCItem ITEMS)
+        void MY_OPC_UA_EV_DataCallback(OPC_UA.OPCItem ITEM)
         {
             if (this.InvokeRequired == true)
             {
                 DataCallBack d = new DataCallBack(MY_OPC_UA_EV_DataCallback);
-                this.BeginInvoke(d, new object[] { ITEMS });
+                this.BeginInvoke(d, new object[] { ITEM });
                 return;
             }
 
 
 
-            li_ua_result.Items.Add(ITEMS.ItemID + " - "
-                                    + ITEMS.Timestamp + " - "
-                                    + ITEMS.Quality + " - "
-                                    + (ITEMS.DataValue).ToString());
+            li_ua_result.Items.Add(ITEM.ItemID + " - "
+                                    + ITEM.Timestamp + " - "
+                                    + ITEM.Quality + " - "
+                                    + (ITEM.DataValue).ToString());
 
 
 
